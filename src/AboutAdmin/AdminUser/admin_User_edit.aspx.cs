@@ -102,8 +102,7 @@ namespace WebDeliver.AboutAdmin.AdminUser
             string tPass;
             if (tPassword.Text.Trim() == "")
             {
-                md5 = eword.Text.Trim();
-                pass2 = md5.Substring(8, md5.Length - 16);
+                pass2 = eword.Text.Trim();
             }
             else
             {
