@@ -1,0 +1,2 @@
+<%@ Page Language="C#" %>
+<% Session.Abandon(); Response.Redirect("login.aspx"); %>
