@@ -215,7 +215,7 @@ namespace WebDeliver.WebData
             string spellCode = Spell.IndexCode(txtName.Text.ToString());
             if (spellCode.Length >= 10)
             {
-                txtSpellName.Text = spellCode.Substring(10);
+                txtSpellName.Text = spellCode.Substring(0, 10);
             }
             else
             {
@@ -235,7 +235,7 @@ namespace WebDeliver.WebData
             string spellCode = Spell.IndexCode(txtCompany.Text.ToString());
             if (spellCode.Length >= 10)
             {
-                txtSpellCompany.Text = spellCode.Substring(10);
+                txtSpellCompany.Text = spellCode.Substring(0, 10);
             }
             else
             {
