@@ -59,14 +59,15 @@ namespace WebDeliver.AboutAdminData
             }
             else
             {
+                Session["CheckNum"] = null;//验证码只用一次
                 string md5 = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(password.Text.Trim(), "MD5");
                 int result = aboutlogin.SelectUsernameA(username.Text.Trim(), md5);
                 if (result == 1)
                 {
-                    if (Request.ServerVariables["HTTP_VIA"] != null)
+                    if (Request.ServerVariables["HTTP_VIA"] != null && Request.ServerVariables["HTTP_X_FORWARDED_FOR"] != null)
                         AdminLastLoginIpD = Request.ServerVariables["HTTP_X_FORWARDED_FOR"].ToString();
                     else
-                        if (Request.ServerVariables["HTTP_VIA"] != null)
+                        if (Request.ServerVariables["HTTP_VIA"] != null && Request.ServerVariables["HTTP_X_FORWARDED_FOR"] != null)
                             AdminLastLoginIpD = Request.ServerVariables["HTTP_X_FORWARDED_FOR"].ToString();
                         else
                             AdminLastLoginIpD = Request.ServerVariables["REMOTE_ADDR"].ToString();

@@ -33,6 +33,26 @@ namespace WebDeliver.Tests
         }
 
         [Fact]
+        public void CaptchaServesOneAttempt()
+        {
+            var browser = new Browser(site);
+            browser.Get("/AboutAdmin/login.aspx");
+            string code = browser.Captcha();
+            browser.Post("Login1$username", "示例管理员", "Login1$password", "wrong", "Login1$check", code, "Login1$Button1", "登录");
+            browser.Post("Login1$username", "示例管理员", "Login1$password", "admin123", "Login1$check", code, "Login1$Button1", "登录");
+            Assert.Contains("验证码输入错误", browser.Html);
+        }
+
+        [Fact]
+        public void LoginThroughAProxyWithoutForwardedFor()
+        {
+            var browser = new Browser(site);
+            browser.Headers.Add("Via", "1.1 proxy");
+            browser.AdminLogin("示例管理员", "admin123");
+            Assert.EndsWith("/AboutAdmin/mainboard.aspx", browser.Url.AbsolutePath);
+        }
+
+        [Fact]
         public void WrongPasswordDoesNotLogIn()
         {
             var browser = new Browser(site);
@@ -46,7 +66,7 @@ namespace WebDeliver.Tests
         public void PagesWithoutLoginLandOnLogine()
         {
             var browser = new Browser(site);
-            foreach (string page in new[] { "menu.aspx", "Admin/admin_admin.aspx", "Admin/admin_admin_add.aspx", "AdminUser/admin_User.aspx", "AdminUser/admin_User_edit.aspx?id=1" })
+            foreach (string page in new[] { "menu.aspx", "Admin/admin_admin.aspx", "Admin/admin_admin_add.aspx", "AdminUser/admin_User.aspx", "AdminUser/admin_User_edit.aspx?id=1", "Admin/admin_admin_passedit.aspx" })
             {
                 browser.Get("/AboutAdmin/" + page);
                 Assert.EndsWith("/AboutAdmin/logine.aspx", browser.Url.AbsolutePath);

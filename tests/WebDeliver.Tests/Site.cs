@@ -77,6 +77,7 @@ namespace WebDeliver.Tests
         readonly HttpClient client;
         public string Html = "";
         public Uri Url;
+        public System.Net.Http.Headers.HttpRequestHeaders Headers { get { return client.DefaultRequestHeaders; } }
 
         public Browser(Site site)
         {
