@@ -57,14 +57,33 @@ namespace WebDeliver.Tests
         }
 
         [Fact]
-        public void DeleteRefusesTheLastSeniorAdministrator()
+        public void DeleteRefusesOnlyTheLastSeniorAdministrator()
         {
             var browser = Admin();
+            AddAdmin(browser, "普通管理员二", "pw2", "0");
+            Assert.Contains("删除成功", browser.Get("/AboutAdmin/Admin/admin_admin_del.aspx?id=" + site.Sql("SELECT nId FROM Admin_Infor WHERE tAdminName='普通管理员二'")));
             AddAdmin(browser, "高级管理员二", "pw2", "2");
             string id = site.Sql("SELECT nId FROM Admin_Infor WHERE tAdminName='高级管理员二'");
             Assert.Contains("删除成功", browser.Get("/AboutAdmin/Admin/admin_admin_del.aspx?id=" + id));
             Assert.Contains("不能删除最后一个高级管理员", browser.Get("/AboutAdmin/Admin/admin_admin_del.aspx?id=1"));
             Assert.Equal("1", site.Sql("SELECT COUNT(*) FROM Admin_Infor WHERE nId=1"));
+        }
+
+        [Fact]
+        public void AdministratorWithoutTheListsCannotEditOrDelete()
+        {
+            var browser = Admin();
+            AddOperator(browser, "操作员丙", "p", "1");
+            AddAdmin(browser, "无权管理员", "pw3", "0", "A05");
+            AddAdmin(browser, "普通管理员三", "pw3", "0");
+            string id = site.Sql("SELECT nId FROM tUser WHERE tUserName='操作员丙'");
+            var other = new Browser(site);
+            other.AdminLogin("无权管理员", "pw3");
+            other.Get("/AboutAdmin/AdminUser/admin_User_edit.aspx?id=" + id);
+            Assert.EndsWith("/AboutAdmin/logine.aspx", other.Url.AbsolutePath);
+            other.Get("/AboutAdmin/AdminUser/admin_User_del.aspx?id=" + id);
+            other.Get("/AboutAdmin/Admin/admin_admin_del.aspx?id=" + site.Sql("SELECT nId FROM Admin_Infor WHERE tAdminName='普通管理员三'"));
+            Assert.Equal("1|1", site.Sql("SELECT (SELECT COUNT(*) FROM tUser WHERE nId=" + id + "), (SELECT COUNT(*) FROM Admin_Infor WHERE tAdminName='普通管理员三')"));
         }
 
         [Fact]

@@ -29,6 +29,9 @@ namespace WebDeliver.AboutAdmin.Admin
 		{
             if (Session["loginname"] != null)
             {
+                //只有高级管理员或管理管理员列表（A01）的管理员才能删除管理员
+                if (Session["adminpower"].ToString() != "2" && ("," + Session["adminchannel"] + ",").IndexOf(",A01,") < 0)
+                    Response.Redirect("../logine.aspx");
             }
             else
             {
@@ -41,7 +44,7 @@ namespace WebDeliver.AboutAdmin.Admin
             DataSet myDataSet = new DataSet();
             myDataSet = recordel.DelAdminDetail(System.Convert.ToInt32(Request.QueryString["id"]), "Admin_Infor");
             //删除最后一个高级管理员失败
-            if (DelResultCount == 1)
+            if (DelResultCount == 1 && myDataSet.Tables["Admin_Infor"].Select("nPower=2").Length == 1)
             {
                 Label6.Text = "删除失败!不能删除最后一个高级管理员!";
             }

@@ -48,6 +48,9 @@ namespace WebDeliver.AboutAdmin.AdminUser
         {
             if (Session["loginname"] != null)
             {
+                //只有高级管理员或管理操作员列表（A03）的管理员才能编辑、删除操作员
+                if (Session["adminpower"].ToString() != "2" && ("," + Session["adminchannel"] + ",").IndexOf(",A03,") < 0)
+                    Response.Redirect("../logine.aspx");
             }
             else
             {
