@@ -191,7 +191,7 @@ namespace WebDeliver.WebApp
                     Add_Selection(item, sRemarkA, ref count, ref Qty);
                 }
 
-                lblMsg.Text = "生成成功!";
+                lblMsg.Text = count > 0 ? "生成成功!" : "生成失败!";
             }
             else
             {
@@ -220,8 +220,8 @@ namespace WebDeliver.WebApp
                     nResult = CustList.AddDeList(sRemarkCode, sRemarkA, sDate, Session["jusername"].ToString());
 
 
-                    //计算有多少行被选中
-                    count += 1;
+                    //计算有多少行生成成功
+                    count += nResult;
                 }
             }
         }

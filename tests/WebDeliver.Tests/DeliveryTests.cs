@@ -48,6 +48,8 @@ namespace WebDeliver.Tests
             string[] boxes = Regex.Matches(html, "name=\"([^\"]*SelectCheckBox)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
             Assert.Equal(3, boxes.Length);
 
+            browser.Post("txtRemark", "十二月发货", "btnConfirm", "生成发货单");
+            Assert.Contains("生成失败", browser.Html);
             browser.Post(boxes[0], "on", boxes[2], "on", "txtRemark", "", "btnConfirm", "生成发货单");
             Assert.Contains("alert('备注不能为空！')", browser.Html);
             Assert.Equal("0", site.Sql("SELECT COUNT(*) FROM tDeList WHERE tUser='发货员乙'"));
