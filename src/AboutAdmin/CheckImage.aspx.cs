@@ -63,14 +63,18 @@ namespace WebDeliver.AboutAdmin
             Bitmap bitmap = new Bitmap(i_width, i_height, PixelFormat.Format32bppArgb);
             Graphics g = Graphics.FromImage(bitmap);
             Rectangle _Rectangle = new Rectangle(0, 0, i_width, i_height);
-            g.FillRectangle(new SolidBrush(f_color), _Rectangle);
-            g.DrawString(strCode, _Font, new SolidBrush(b_color), (float)2, (float)2);
+            using (SolidBrush fBrush = new SolidBrush(f_color), bBrush = new SolidBrush(b_color))
+            {
+                g.FillRectangle(fBrush, _Rectangle);
+                g.DrawString(strCode, _Font, bBrush, (float)2, (float)2);
+            }
             //以下代码把生成的图片以GIF的格式写入一个内存流中，然后以二进制文件的形式全部输出。
             MemoryStream ms = new MemoryStream();
             bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Gif);
 
             g.Dispose();
             bitmap.Dispose();
+            _Font.Dispose();
 
             Response.ClearContent();
             Response.ContentType = "image/GIF";
