@@ -1,1 +1,1 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebDeliver.AboutAdmin.imagecome" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebDeliver.AboutAdmin.CheckImage" %>

@@ -13,9 +13,9 @@ namespace WebDeliver.AboutAdmin
     using System.Web.UI.HtmlControls;
 
     /// <summary>
-    ///		imagecome 的摘要说明。
+    ///		CheckImage 的摘要说明。
     /// </summary>
-    public class imagecome : System.Web.UI.Page
+    public class CheckImage : System.Web.UI.Page
     {
         protected HtmlForm Form1;
 

@@ -72,11 +72,11 @@ namespace WebDeliver.AboutAdminData
                         else
                             AdminLastLoginIpD = Request.ServerVariables["REMOTE_ADDR"].ToString();
                     int result2 = aboutlogin.EditAdminLast(username.Text.Trim(), System.DateTime.Now.ToString(), AdminLastLoginIpD);
-                    System.Data.DataSet nuaninfo = new System.Data.DataSet();
-                    nuaninfo = aboutlogin.AdminDet(username.Text.Trim(), "Admin_Infor");
-                    Session["loginname"] = nuaninfo.Tables["Admin_Infor"].Rows[0][1].ToString();
-                    Session["adminpower"] = nuaninfo.Tables["Admin_Infor"].Rows[0][4].ToString();
-                    Session["adminchannel"] = nuaninfo.Tables["Admin_Infor"].Rows[0][5].ToString();
+                    System.Data.DataSet adminInfo = new System.Data.DataSet();
+                    adminInfo = aboutlogin.AdminDet(username.Text.Trim(), "Admin_Infor");
+                    Session["loginname"] = adminInfo.Tables["Admin_Infor"].Rows[0][1].ToString();
+                    Session["adminpower"] = adminInfo.Tables["Admin_Infor"].Rows[0][4].ToString();
+                    Session["adminchannel"] = adminInfo.Tables["Admin_Infor"].Rows[0][5].ToString();
                     Session["admincheck"] = Session.SessionID;
 
                     Response.Redirect("mainboard.aspx");

@@ -2,7 +2,7 @@
 <asp:Repeater id="parent" runat="server">
     <ItemTemplate>
         <b><%# DataBinder.Eval(Container.DataItem, "ChannelTitle") %></b><br />
-        <asp:Repeater id="child" runat="server" DataSource='<%# getOrdersDataSource(DataBinder.Eval(Container.DataItem, "ChannelId").ToString()) %>'>
+        <asp:Repeater id="child" runat="server" DataSource='<%# getChannelDataSource(DataBinder.Eval(Container.DataItem, "ChannelId").ToString()) %>'>
             <ItemTemplate>
                 &nbsp;&nbsp;<a href='<%# DataBinder.Eval(Container.DataItem, "ChannelUrl") %>' target="main"><%# DataBinder.Eval(Container.DataItem, "ChannelTitle") %></a><br />
             </ItemTemplate>

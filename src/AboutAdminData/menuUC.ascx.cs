@@ -10,16 +10,16 @@ namespace WebDeliver.AboutAdminData
 	public class menu : System.Web.UI.UserControl
 	{
         public AboutManage rsparent = new AboutManage();
-        public DataSet dsReapterl;
-        public DataSet dsReapterc ;
+        public DataSet dsRepeaterP;
+        public DataSet dsRepeaterC ;
         protected System.Web.UI.WebControls.Repeater parent;
 		
-        protected object getOrdersDataSource(string id)
+        protected object getChannelDataSource(string id)
         {
            
-            dsReapterc = new DataSet();
-            dsReapterc = rsparent.ChannelRepeaterC("Admin_channel");
-            DataView myView = dsReapterc.Tables["Admin_channel"].DefaultView;
+            dsRepeaterC = new DataSet();
+            dsRepeaterC = rsparent.ChannelRepeaterC("Admin_channel");
+            DataView myView = dsRepeaterC.Tables["Admin_channel"].DefaultView;
 
             if (Session["loginname"].ToString() == "示例管理员" || Session["adminpower"].ToString() == "2")
             {
@@ -34,9 +34,9 @@ namespace WebDeliver.AboutAdminData
         }
 		protected void Page_Load(object sender, System.EventArgs e)
 		{
-            dsReapterl = new DataSet();
-            dsReapterl = rsparent.ChannelRepeaterP("Admin_channel");
-            parent.DataSource = dsReapterl.Tables["Admin_channel"];
+            dsRepeaterP = new DataSet();
+            dsRepeaterP = rsparent.ChannelRepeaterP("Admin_channel");
+            parent.DataSource = dsRepeaterP.Tables["Admin_channel"];
             this.Page.DataBind();
 		}
 

@@ -18,7 +18,7 @@ namespace WebClassOne
 			return DbHelper.Fill(table, "SELECT ChannelTitle, ChannelCode FROM Admin_Channel WHERE ChannelParent<>0 ORDER BY ChannelId");
 		}
 
-		public int AddAdminExits(string name)
+		public int AddAdminExists(string name)
 		{
 			return DbHelper.Exists("SELECT COUNT(*) FROM Admin_Infor WHERE tAdminName=@p0", name);
 		}

@@ -19,7 +19,7 @@ namespace WebClassOne
 			return DbHelper.Fill(table, "SELECT nId, tUserName, nUserPower FROM tUser WHERE tUserName=@p0", name);
 		}
 
-		public int MessageExits(string name)
+		public int MessageExists(string name)
 		{
 			return DbHelper.Exists("SELECT COUNT(*) FROM tUser WHERE tUserName=@p0", name);
 		}

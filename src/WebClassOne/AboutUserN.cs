@@ -13,7 +13,7 @@ namespace WebClassOne
 			return DbHelper.Fill(table, "SELECT * FROM tUser WHERE nIsValid=@p0 ORDER BY nId", valid);
 		}
 
-		public int AddUserExits(string name)
+		public int AddUserExists(string name)
 		{
 			return DbHelper.Exists("SELECT COUNT(*) FROM tUser WHERE tUserName=@p0", name);
 		}

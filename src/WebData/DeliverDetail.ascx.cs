@@ -170,7 +170,7 @@ namespace WebDeliver.WebData
             string dDate = txtDate.Text.Trim();
             string dModifyDate = System.Convert.ToDateTime(System.DateTime.Now).ToString("yyyy-MM-dd HH:mm:ss");
 
-            int resuli;
+            int result;
             if (rdbType1.Checked == true)
             {
                 tType = "订阅";
@@ -182,9 +182,9 @@ namespace WebDeliver.WebData
             
             if (Value == "新增")
             {
-                resuli = DeliverList.AddCust(tName, tSpellName, tTitle, tCompany, tSpellCompany, tAddress, tNote, tPostcode, iQty, tType, dDate, dModifyDate, Session["jusername"].ToString());
+                result = DeliverList.AddCust(tName, tSpellName, tTitle, tCompany, tSpellCompany, tAddress, tNote, tPostcode, iQty, tType, dDate, dModifyDate, Session["jusername"].ToString());
 
-                if (resuli == 1)
+                if (result == 1)
                 {
                     lblMsg.Text = "保存成功!";
                     Response.Redirect("../WebApp/Deliver_Query.aspx");
@@ -196,8 +196,8 @@ namespace WebDeliver.WebData
             }
             else
             {
-                resuli = DeliverList.UpdateCust(tName, tSpellName, tTitle, tCompany, tSpellCompany, tAddress, tNote, tPostcode, iQty, tType, dDate, dModifyDate, Session["jusername"].ToString(), tno);
-                if (resuli == 1)
+                result = DeliverList.UpdateCust(tName, tSpellName, tTitle, tCompany, tSpellCompany, tAddress, tNote, tPostcode, iQty, tType, dDate, dModifyDate, Session["jusername"].ToString(), tno);
+                if (result == 1)
                 {
                     lblMsg.Text = "保存成功!";
                     Response.Redirect("../WebApp/Deliver_Query.aspx");

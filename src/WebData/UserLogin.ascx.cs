@@ -75,15 +75,15 @@ namespace WebDeliver.WebData
                 //以下是存储当前网站用户的信息
                     if (power != 0)
                     {
-                        System.Data.DataSet nuaninfo = new System.Data.DataSet();
-                        nuaninfo = login.UsernameDet(username.Text.Trim(), "tUser");
-                        Session["jusername"] = nuaninfo.Tables["tUser"].Rows[0][1].ToString();
+                        System.Data.DataSet userInfo = new System.Data.DataSet();
+                        userInfo = login.UsernameDet(username.Text.Trim(), "tUser");
+                        Session["jusername"] = userInfo.Tables["tUser"].Rows[0][1].ToString();
                     }
                     else
                     {
-                        System.Data.DataSet nuaninfo = new System.Data.DataSet();
-                        nuaninfo = login.UsernameDet(username.Text.Trim(), "tUser");
-                        Session["jusername"] = nuaninfo.Tables["tUser"].Rows[0][1].ToString();
+                        System.Data.DataSet userInfo = new System.Data.DataSet();
+                        userInfo = login.UsernameDet(username.Text.Trim(), "tUser");
+                        Session["jusername"] = userInfo.Tables["tUser"].Rows[0][1].ToString();
                     }
                     Response.Redirect("Deliver_Query.aspx");
             }

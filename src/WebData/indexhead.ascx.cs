@@ -33,7 +33,7 @@ namespace WebDeliver.WebData
             {
                 TABLE1.Visible = false;
                 lusername.Text = Session["jusername"].ToString();
-                login.MessageExits(Session["jusername"].ToString());
+                login.MessageExists(Session["jusername"].ToString());
             }
             else
             {

@@ -109,7 +109,7 @@ namespace WebDeliver.AboutAdmin.Admin
                 Labelist.Text = "";
             }
 
-            result = channeltype.AddAdminExits(count.Text.Trim());
+            result = channeltype.AddAdminExists(count.Text.Trim());
             if (result == 1)
             {
                 Response.Write("<script>alert('此用户名已经存在!');history.back();</script>");

@@ -81,7 +81,7 @@ namespace WebDeliver.AboutAdmin.AdminUser
             TABLE1.Visible = false;
             TABLE2.Visible = true;
 
-            result = UserAdd.AddUserExits(tUserName.Text.Trim());
+            result = UserAdd.AddUserExists(tUserName.Text.Trim());
             if (result == 1)
             {
                 Response.Write("<script>alert('此操作员姓名已经存在!');history.back();</script>");

@@ -42,7 +42,7 @@ namespace WebDeliver.AboutAdmin.AdminUser
         protected HyperLink HyperLink2;
         protected HyperLink HyperLink1;
 
-        public WebClassOne.AboutUserN recoredit = new WebClassOne.AboutUserN();
+        public WebClassOne.AboutUserN recordedit = new WebClassOne.AboutUserN();
 
         protected void Page_Load(object sender, System.EventArgs e)
         {
@@ -59,7 +59,7 @@ namespace WebDeliver.AboutAdmin.AdminUser
             if (!IsPostBack)
             {
                 System.Data.DataSet ds = new DataSet();
-                ds = recoredit.UserEdit(Convert.ToInt32(Request.QueryString["id"]), "tUser");
+                ds = recordedit.UserEdit(Convert.ToInt32(Request.QueryString["id"]), "tUser");
                 eid.Text = ds.Tables["tUser"].Rows[0][0].ToString();
                 eword.Text = ds.Tables["tUser"].Rows[0][2].ToString();
                 tUserName.Text = ds.Tables["tUser"].Rows[0][1].ToString();
@@ -114,7 +114,7 @@ namespace WebDeliver.AboutAdmin.AdminUser
                 pass2 = md5.Substring(8, md5.Length - 16);
             }
             
-            result = recoredit.EditWebUser(pass2, tUserEmail.Text.Trim(), tMobile.Text.Trim(), Convert.ToInt32(nUserPower.SelectedValue.Trim()), Convert.ToInt32(eid.Text.Trim()), Convert.ToInt32(rblIsValid.SelectedValue));
+            result = recordedit.EditWebUser(pass2, tUserEmail.Text.Trim(), tMobile.Text.Trim(), Convert.ToInt32(nUserPower.SelectedValue.Trim()), Convert.ToInt32(eid.Text.Trim()), Convert.ToInt32(rblIsValid.SelectedValue));
             if (result == 1)
             {
                 Label6.Text = "操作员编辑成功，";
