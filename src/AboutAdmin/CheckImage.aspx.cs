@@ -47,10 +47,10 @@ namespace WebDeliver.AboutAdmin
             string CodeString = "0123456789";
             string checkCode = MakePassword(CodeString, 4);
 
-            Session["CheckNum"] = checkCode.ToString();  //当然是保存到session中以供验证正确性。
+            Session["CheckNum"] = checkCode;  //当然是保存到session中以供验证正确性。
 
             //以下是生成图片的代码
-            string strCode = checkCode.ToString();  //验证码
+            string strCode = checkCode;  //验证码
             string fT = "宋体";   //定义字体
             int f_height = 11;      //定义字体大小
             int i_width = 10 * strCode.Length; //定义图片的宽度，依验证码而定
@@ -66,7 +66,7 @@ namespace WebDeliver.AboutAdmin
             using (SolidBrush fBrush = new SolidBrush(f_color), bBrush = new SolidBrush(b_color))
             {
                 g.FillRectangle(fBrush, _Rectangle);
-                g.DrawString(strCode, _Font, bBrush, (float)2, (float)2);
+                g.DrawString(strCode, _Font, bBrush, 2, 2);
             }
             //以下代码把生成的图片以GIF的格式写入一个内存流中，然后以二进制文件的形式全部输出。
             MemoryStream ms = new MemoryStream();

@@ -65,12 +65,12 @@ namespace WebDeliver.AboutAdminData
                 if (result == 1)
                 {
                     if (Request.ServerVariables["HTTP_VIA"] != null && Request.ServerVariables["HTTP_X_FORWARDED_FOR"] != null)
-                        AdminLastLoginIpD = Request.ServerVariables["HTTP_X_FORWARDED_FOR"].ToString();
+                        AdminLastLoginIpD = Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
                     else
                         if (Request.ServerVariables["HTTP_VIA"] != null && Request.ServerVariables["HTTP_X_FORWARDED_FOR"] != null)
-                            AdminLastLoginIpD = Request.ServerVariables["HTTP_X_FORWARDED_FOR"].ToString();
+                            AdminLastLoginIpD = Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
                         else
-                            AdminLastLoginIpD = Request.ServerVariables["REMOTE_ADDR"].ToString();
+                            AdminLastLoginIpD = Request.ServerVariables["REMOTE_ADDR"];
                     int result2 = aboutlogin.EditAdminLast(username.Text.Trim(), System.DateTime.Now.ToString(), AdminLastLoginIpD);
                     System.Data.DataSet adminInfo = new System.Data.DataSet();
                     adminInfo = aboutlogin.AdminDet(username.Text.Trim(), "Admin_Infor");

@@ -204,7 +204,7 @@ namespace WebDeliver.WebApp
         {
 
             string sRemarkCode;
-            string sDate = Convert.ToDateTime(DateTime.Now).ToString("yyyy-MM-dd HH:mm:ss");
+            string sDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             int nResult = 0;
             System.Web.UI.WebControls.CheckBox chkSelection = (System.Web.UI.WebControls.CheckBox)item.FindControl("SelectCheckBox");
             if (chkSelection != null)

@@ -168,7 +168,7 @@ namespace WebDeliver.WebData
             string iQty = txtQty.Text.Trim();
             string tType;
             string dDate = txtDate.Text.Trim();
-            string dModifyDate = System.Convert.ToDateTime(System.DateTime.Now).ToString("yyyy-MM-dd HH:mm:ss");
+            string dModifyDate = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
             int result;
             if (rdbType1.Checked == true)
@@ -212,7 +212,7 @@ namespace WebDeliver.WebData
         protected void txtName_TextChanged(object sender, System.EventArgs e)
         {
             System.Data.DataSet ds = new System.Data.DataSet();
-            string spellCode = Spell.IndexCode(txtName.Text.ToString());
+            string spellCode = Spell.IndexCode(txtName.Text);
             if (spellCode.Length >= 10)
             {
                 txtSpellName.Text = spellCode.Substring(0, 10);
@@ -224,7 +224,7 @@ namespace WebDeliver.WebData
 
             if (Value == "新增")
             {
-                ds = DeliverList.CustListQuery("tCustList", txtName.Text.ToString(), "", "", "全部");
+                ds = DeliverList.CustListQuery("tCustList", txtName.Text, "", "", "全部");
                 DataGrid.DataSource = ds.Tables["tCustList"];
                 DataGrid.DataBind();
             }
@@ -232,7 +232,7 @@ namespace WebDeliver.WebData
 
         protected void txtCompany_TextChanged(object sender, System.EventArgs e)
         {
-            string spellCode = Spell.IndexCode(txtCompany.Text.ToString());
+            string spellCode = Spell.IndexCode(txtCompany.Text);
             if (spellCode.Length >= 10)
             {
                 txtSpellCompany.Text = spellCode.Substring(0, 10);

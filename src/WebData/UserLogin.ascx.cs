@@ -69,7 +69,7 @@ namespace WebDeliver.WebData
             {
                 //去用户权限判断
                 int power;
-                power = Convert.ToInt32(CookieDate.SelectedValue.ToString());
+                power = Convert.ToInt32(CookieDate.SelectedValue);
                 power = 0;
 
                 //以下是存储当前网站用户的信息
