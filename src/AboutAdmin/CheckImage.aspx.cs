@@ -36,8 +36,7 @@ namespace WebDeliver.AboutAdmin
                 {
                     random.GetBytes(buffer);
                     int iRandNum = (int)(BitConverter.ToUInt32(buffer, 0) % (uint)passchars.Length);
-                    string sPassword = passchars[iRandNum].ToString();
-                    outpass += sPassword;
+                    outpass += passchars[iRandNum];
                 }
             }
             return outpass;
@@ -50,10 +49,9 @@ namespace WebDeliver.AboutAdmin
             Session["CheckNum"] = checkCode;  //当然是保存到session中以供验证正确性。
 
             //以下是生成图片的代码
-            string strCode = checkCode;  //验证码
             string fT = "宋体";   //定义字体
             int f_height = 11;      //定义字体大小
-            int i_width = 10 * strCode.Length; //定义图片的宽度，依验证码而定
+            int i_width = 10 * checkCode.Length; //定义图片的宽度，依验证码而定
             int i_height = 15;      //定义图片的高度
             Color f_color = Color.White;    //定义字体颜色
             Color b_color = Color.DarkRed;  //定义图片的背影颜色
@@ -66,7 +64,7 @@ namespace WebDeliver.AboutAdmin
             using (SolidBrush fBrush = new SolidBrush(f_color), bBrush = new SolidBrush(b_color))
             {
                 g.FillRectangle(fBrush, _Rectangle);
-                g.DrawString(strCode, _Font, bBrush, 2, 2);
+                g.DrawString(checkCode, _Font, bBrush, 2, 2);
             }
             //以下代码把生成的图片以GIF的格式写入一个内存流中，然后以二进制文件的形式全部输出。
             MemoryStream ms = new MemoryStream();

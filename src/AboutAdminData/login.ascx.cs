@@ -71,9 +71,8 @@ namespace WebDeliver.AboutAdminData
                             AdminLastLoginIpD = Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
                         else
                             AdminLastLoginIpD = Request.ServerVariables["REMOTE_ADDR"];
-                    int result2 = aboutlogin.EditAdminLast(username.Text.Trim(), System.DateTime.Now.ToString(), AdminLastLoginIpD);
-                    System.Data.DataSet adminInfo = new System.Data.DataSet();
-                    adminInfo = aboutlogin.AdminDet(username.Text.Trim(), "Admin_Infor");
+                    aboutlogin.EditAdminLast(username.Text.Trim(), System.DateTime.Now.ToString(), AdminLastLoginIpD);
+                    System.Data.DataSet adminInfo = aboutlogin.AdminDet(username.Text.Trim(), "Admin_Infor");
                     Session["loginname"] = adminInfo.Tables["Admin_Infor"].Rows[0][1].ToString();
                     Session["adminpower"] = adminInfo.Tables["Admin_Infor"].Rows[0][4].ToString();
                     Session["adminchannel"] = adminInfo.Tables["Admin_Infor"].Rows[0][5].ToString();

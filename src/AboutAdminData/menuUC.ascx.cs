@@ -17,7 +17,6 @@ namespace WebDeliver.AboutAdminData
         protected object getChannelDataSource(string id)
         {
            
-            dsRepeaterC = new DataSet();
             dsRepeaterC = rsparent.ChannelRepeaterC("Admin_channel");
             DataView myView = dsRepeaterC.Tables["Admin_channel"].DefaultView;
 
@@ -34,7 +33,6 @@ namespace WebDeliver.AboutAdminData
         }
 		protected void Page_Load(object sender, System.EventArgs e)
 		{
-            dsRepeaterP = new DataSet();
             dsRepeaterP = rsparent.ChannelRepeaterP("Admin_channel");
             parent.DataSource = dsRepeaterP.Tables["Admin_channel"];
             this.Page.DataBind();

@@ -85,12 +85,10 @@ namespace WebDeliver.WebApp
 
         protected void ButtonOK_Click(object sender, System.EventArgs e)
         {
-            string Postcode1 = "";
-            string Postcode2 = "";
+            string Postcode1 = txtPostcode1.Text;
+            string Postcode2 = txtPostcode2.Text;
             string Type = "";
             string Sort = "";
-            Postcode1 = txtPostcode1.Text;
-            Postcode2 = txtPostcode2.Text;
             if (rdbType0.Checked == true)
             {
                 Type = "全部";
@@ -132,12 +130,10 @@ namespace WebDeliver.WebApp
 
         public void DataGrid_Page(Object sender, DataGridPageChangedEventArgs e)
         {
-            string Postcode1 = "";
-            string Postcode2 = "";
+            string Postcode1 = txtPostcode1.Text;
+            string Postcode2 = txtPostcode2.Text;
             string Type = "";
             string Sort = "";
-            Postcode1 = txtPostcode1.Text;
-            Postcode2 = txtPostcode2.Text;
             if (rdbType0.Checked == true)
             {
                 Type = "全部";
@@ -203,21 +199,19 @@ namespace WebDeliver.WebApp
         private void Add_Selection(DataGridItem item, string sRemarkA, ref int count, ref int Qty)
         {
 
-            string sRemarkCode;
             string sDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            int nResult = 0;
             System.Web.UI.WebControls.CheckBox chkSelection = (System.Web.UI.WebControls.CheckBox)item.FindControl("SelectCheckBox");
             if (chkSelection != null)
             {
                 if (chkSelection.Checked == true)
                 {
 
-                    sRemarkCode = item.Cells[2].Text;
+                    string sRemarkCode = item.Cells[2].Text;
 
 
 
                     Qty = Qty + Convert.ToInt32(item.Cells[6].Text);
-                    nResult = CustList.AddDeList(sRemarkCode, sRemarkA, sDate, Session["jusername"].ToString());
+                    int nResult = CustList.AddDeList(sRemarkCode, sRemarkA, sDate, Session["jusername"].ToString());
 
 
                     //计算有多少行生成成功

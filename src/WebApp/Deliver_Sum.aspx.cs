@@ -55,11 +55,9 @@ namespace WebDeliver.WebApp
 
         protected void ButtonOK_Click(object sender, System.EventArgs e)
         {
-            string Postcode1 = "";
-            string Postcode2 = "";
+            string Postcode1 = txtPostcode1.Text;
+            string Postcode2 = txtPostcode2.Text;
             string Type = "";
-            Postcode1 = txtPostcode1.Text;
-            Postcode2 = txtPostcode2.Text;
             if (rdbType0.Checked == true)
             {
                 Type = "全部";
@@ -95,11 +93,9 @@ namespace WebDeliver.WebApp
         {
             DataGrid.CurrentPageIndex = e.NewPageIndex;
 
-            string Postcode1 = "";
-            string Postcode2 = "";
+            string Postcode1 = txtPostcode1.Text;
+            string Postcode2 = txtPostcode2.Text;
             string Type = "";
-            Postcode1 = txtPostcode1.Text;
-            Postcode2 = txtPostcode2.Text;
             if (rdbType0.Checked == true)
             {
                 Type = "全部";

@@ -98,9 +98,7 @@ namespace WebDeliver.WebData
                     }
                     else
                     {
-                        DataSet ds = new DataSet();
-                        DataSet ds1 = new DataSet();
-                        ds = DeliverList.CustList("tCustList", System.Convert.ToString(Request.QueryString["id"]));
+                        DataSet ds = DeliverList.CustList("tCustList", System.Convert.ToString(Request.QueryString["id"]));
                         DataRowView rowView = ds.Tables["tCustList"].DefaultView[0];
 
                         txtName.Text = rowView.Row["tName"].ToString();
@@ -123,7 +121,7 @@ namespace WebDeliver.WebData
                             rdbType2.Checked = true;
                         }
 
-                        ds1 = DeliverList.DeList("tDeList", System.Convert.ToString(Request.QueryString["id"]));
+                        DataSet ds1 = DeliverList.DeList("tDeList", System.Convert.ToString(Request.QueryString["id"]));
                         DataGrid1.DataSource = ds1.Tables["tDeList"];
                         DataGrid1.DataBind();
 
@@ -155,8 +153,7 @@ namespace WebDeliver.WebData
 
         protected void btnOK_Click(object sender, System.EventArgs e)
         {
-            string tno;
-            tno = System.Convert.ToString(Request.QueryString["id"]);
+            string tno = System.Convert.ToString(Request.QueryString["id"]);
             string tName = txtName.Text.Trim();
             string tSpellName = txtSpellName.Text.Trim();
             string tTitle = txtTitle.Text.Trim();
@@ -211,7 +208,6 @@ namespace WebDeliver.WebData
 
         protected void txtName_TextChanged(object sender, System.EventArgs e)
         {
-            System.Data.DataSet ds = new System.Data.DataSet();
             string spellCode = Spell.IndexCode(txtName.Text);
             if (spellCode.Length >= 10)
             {
@@ -224,7 +220,7 @@ namespace WebDeliver.WebData
 
             if (Value == "新增")
             {
-                ds = DeliverList.CustListQuery("tCustList", txtName.Text, "", "", "全部");
+                System.Data.DataSet ds = DeliverList.CustListQuery("tCustList", txtName.Text, "", "", "全部");
                 DataGrid.DataSource = ds.Tables["tCustList"];
                 DataGrid.DataBind();
             }

@@ -68,21 +68,18 @@ namespace WebDeliver.WebData
             if (result == 1)
             {
                 //去用户权限判断
-                int power;
-                power = Convert.ToInt32(CookieDate.SelectedValue);
+                int power = Convert.ToInt32(CookieDate.SelectedValue);
                 power = 0;
 
                 //以下是存储当前网站用户的信息
                     if (power != 0)
                     {
-                        System.Data.DataSet userInfo = new System.Data.DataSet();
-                        userInfo = login.UsernameDet(username.Text.Trim(), "tUser");
+                        System.Data.DataSet userInfo = login.UsernameDet(username.Text.Trim(), "tUser");
                         Session["jusername"] = userInfo.Tables["tUser"].Rows[0][1].ToString();
                     }
                     else
                     {
-                        System.Data.DataSet userInfo = new System.Data.DataSet();
-                        userInfo = login.UsernameDet(username.Text.Trim(), "tUser");
+                        System.Data.DataSet userInfo = login.UsernameDet(username.Text.Trim(), "tUser");
                         Session["jusername"] = userInfo.Tables["tUser"].Rows[0][1].ToString();
                     }
                     Response.Redirect("Deliver_Query.aspx");

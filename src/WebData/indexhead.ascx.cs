@@ -75,8 +75,7 @@ namespace WebDeliver.WebData
             int nCount = login.UsernameCount(username.Text.Trim().Replace("'", "''"), pass2);
             if (nCount == 1)
             {
-                DataSet dsUser = new DataSet();
-                dsUser = login.UsernameDet(username.Text.Trim(), "User_Infor");
+                DataSet dsUser = login.UsernameDet(username.Text.Trim(), "User_Infor");
                 Session["jusername"] = dsUser.Tables["User_Infor"].Rows[0][1].ToString();
                 Response.Cookies["juserpower"].Value = dsUser.Tables["User_Infor"].Rows[0][2].ToString();
 

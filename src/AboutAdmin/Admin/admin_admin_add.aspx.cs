@@ -56,13 +56,11 @@ namespace WebDeliver.AboutAdmin.Admin
             }
             if (!IsPostBack)
             {
-                DataSet myoDataSet = new DataSet();
+                DataSet myDataSet = channeltype.AdminChannelList("Admin_Channel");
 
-                myoDataSet = channeltype.AdminChannelList("Admin_Channel");
-
-                managelist.DataSource = myoDataSet.Tables["Admin_Channel"].DefaultView;
-                managelist.DataTextField = myoDataSet.Tables["Admin_Channel"].Columns["ChannelTitle"].ToString();
-                managelist.DataValueField = myoDataSet.Tables["Admin_Channel"].Columns["ChannelCode"].ToString();
+                managelist.DataSource = myDataSet.Tables["Admin_Channel"].DefaultView;
+                managelist.DataTextField = myDataSet.Tables["Admin_Channel"].Columns["ChannelTitle"].ToString();
+                managelist.DataValueField = myDataSet.Tables["Admin_Channel"].Columns["ChannelCode"].ToString();
                 managelist.DataBind();
 
             }
@@ -101,8 +99,7 @@ namespace WebDeliver.AboutAdmin.Admin
             }
             if (Labelist.Text != "")//去掉最后的分隔符“，”
             {
-                int nLength = Labelist.Text.Length;
-                Labelist.Text = Labelist.Text.Substring(0, nLength - 1);
+                Labelist.Text = Labelist.Text.Substring(0, Labelist.Text.Length - 1);
             }
             else//对全不选情况的补救
             {
@@ -117,9 +114,7 @@ namespace WebDeliver.AboutAdmin.Admin
             }
             //对密码进行加密
 
-            string strPwd; //密码加密结果
-
-            strPwd = FormsAuthentication.HashPasswordForStoringInConfigFile(word.Text.Trim(), "MD5");
+            string strPwd = FormsAuthentication.HashPasswordForStoringInConfigFile(word.Text.Trim(), "MD5"); //密码加密结果
 
             //进行相关数据表添加
             AddResult = channeltype.AddAdmin(count.Text.Trim(), strPwd,

@@ -41,8 +41,7 @@ namespace WebDeliver.AboutAdmin.Admin
 
             //判断删除的管理员是否时最后一个高级管理员
             DelResultCount = recordel.DelAdminCount("Admin_Infor");
-            DataSet myDataSet = new DataSet();
-            myDataSet = recordel.DelAdminDetail(System.Convert.ToInt32(Request.QueryString["id"]), "Admin_Infor");
+            DataSet myDataSet = recordel.DelAdminDetail(System.Convert.ToInt32(Request.QueryString["id"]), "Admin_Infor");
             //删除最后一个高级管理员失败
             if (DelResultCount == 1 && myDataSet.Tables["Admin_Infor"].Select("nPower=2").Length == 1)
             {

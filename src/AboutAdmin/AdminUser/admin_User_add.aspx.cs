@@ -89,12 +89,9 @@ namespace WebDeliver.AboutAdmin.AdminUser
             }
             //对密码进行加密
 
-            string strPwd; //密码加密结果
+            string strPwd = FormsAuthentication.HashPasswordForStoringInConfigFile(tPassword.Text.Trim(), "MD5"); //密码加密结果
 
-            strPwd = FormsAuthentication.HashPasswordForStoringInConfigFile(tPassword.Text.Trim(), "MD5");
-
-            string strPwd1;//密码处理结果
-            strPwd1 = strPwd.Substring(8, strPwd.Length - 16);
+            string strPwd1 = strPwd.Substring(8, strPwd.Length - 16);//密码处理结果
 
             //进行相关数据表添加
 

@@ -58,8 +58,7 @@ namespace WebDeliver.AboutAdmin.AdminUser
             }
             if (!IsPostBack)
             {
-                System.Data.DataSet ds = new DataSet();
-                ds = recordedit.UserEdit(Convert.ToInt32(Request.QueryString["id"]), "tUser");
+                System.Data.DataSet ds = recordedit.UserEdit(Convert.ToInt32(Request.QueryString["id"]), "tUser");
                 eid.Text = ds.Tables["tUser"].Rows[0][0].ToString();
                 eword.Text = ds.Tables["tUser"].Rows[0][2].ToString();
                 tUserName.Text = ds.Tables["tUser"].Rows[0][1].ToString();
@@ -102,15 +101,13 @@ namespace WebDeliver.AboutAdmin.AdminUser
             string md5;
             string pass2;
             int result;
-            string tPass;
             if (tPassword.Text.Trim() == "")
             {
                 pass2 = eword.Text.Trim();
             }
             else
             {
-                tPass = tPassword.Text.Trim();
-                md5 = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(tPass, "MD5");
+                md5 = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(tPassword.Text.Trim(), "MD5");
                 pass2 = md5.Substring(8, md5.Length - 16);
             }
             
