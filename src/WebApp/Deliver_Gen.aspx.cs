@@ -206,12 +206,12 @@ namespace WebDeliver.WebApp
                 if (chkSelection.Checked == true)
                 {
 
-                    string sRemarkCode = item.Cells[2].Text;
+                    string sCustNo = item.Cells[2].Text;
 
 
 
                     Qty = Qty + Convert.ToInt32(item.Cells[6].Text);
-                    int nResult = CustList.AddDeList(sRemarkCode, sRemarkA, sDate, Session["jusername"].ToString());
+                    int nResult = CustList.AddDeList(sCustNo, sRemarkA, sDate, Session["jusername"].ToString());
 
 
                     //计算有多少行生成成功
